@@ -27,8 +27,7 @@ public class CharacterController : NetworkBehaviour
 
 	private void FixedUpdate()
 	{
-		GameObject[] array = GameObject.FindGameObjectsWithTag("Player");
-		foreach (GameObject gameObject in array)
+		foreach (GameObject gameObject in GameObject.FindGameObjectsWithTag("Player"))
 		{
 			gameObject.GetComponent<MeshRenderer>().enabled = true;
 		}
