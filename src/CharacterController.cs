@@ -33,9 +33,9 @@ public class CharacterController : NetworkBehaviour
 		}
 		if (isLocalPlayer)
 		{
-			float axis = Input.GetAxis("Horizontal");
-			float axis2 = Input.GetAxis("Vertical");
-			Vector3 vector = new Vector3(axis, 0f, axis2);
+			float horizontal = Input.GetAxis("Horizontal");
+			float vertical = Input.GetAxis("Vertical");
+			Vector3 vector = new Vector3(horizontal, 0f, vertical);
 			// Normalizing keeps diagonal movement at the same speed as straight movement.
 			vector = base.transform.TransformDirection(vector.normalized);
 			// Only horizontal velocity is replaced; the current vertical speed is kept so gravity
@@ -67,8 +67,8 @@ public class CharacterController : NetworkBehaviour
 			rb.velocity += Vector3.up * (jumpForce * speed / 10f);
 			isGrounded = false;
 		}
-		float num = Input.GetAxis("Mouse X") * rotationSpeed;
-		base.transform.Rotate(Vector3.up * num);
+		float rotation = Input.GetAxis("Mouse X") * rotationSpeed;
+		base.transform.Rotate(Vector3.up * rotation);
 		// The ray starts at the transform position, so raycastDistance must reach from there past
 		// the body to the ground layer.
 		if (Physics.Raycast(new Ray(base.transform.position, Vector3.down), raycastDistance, groundLayer))
