@@ -37,7 +37,7 @@ public class CharacterController : NetworkBehaviour
 			float vertical = Input.GetAxis("Vertical");
 			Vector3 vector = new Vector3(horizontal, 0f, vertical);
 			// Normalizing keeps diagonal movement at the same speed as straight movement.
-			vector = base.transform.TransformDirection(vector.normalized);
+			vector = transform.TransformDirection(vector.normalized);
 			// Only horizontal velocity is replaced; the current vertical speed is kept so gravity
 			// and jumps carry on.
 			rb.velocity = vector * speed + new Vector3(0f, rb.velocity.y, 0f);
@@ -68,10 +68,10 @@ public class CharacterController : NetworkBehaviour
 			isGrounded = false;
 		}
 		float rotation = Input.GetAxis("Mouse X") * rotationSpeed;
-		base.transform.Rotate(Vector3.up * rotation);
+		transform.Rotate(Vector3.up * rotation);
 		// The ray starts at the transform position, so raycastDistance must reach from there past
 		// the body to the ground layer.
-		if (Physics.Raycast(new Ray(base.transform.position, Vector3.down), raycastDistance, groundLayer))
+		if (Physics.Raycast(new Ray(transform.position, Vector3.down), raycastDistance, groundLayer))
 		{
 			isGrounded = true;
 		}
